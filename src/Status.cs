@@ -1,0 +1,11 @@
+namespace Atendimento
+{
+    enum Status
+    {
+        ApresenteCartao,
+        IntroduzirPin,
+        Negado,
+        Negado_PIN,
+        InfoSenha
+    }
+}
