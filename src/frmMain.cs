@@ -89,6 +89,7 @@ namespace Atendimento
         private void lercartao(ConnectCardResponse resp)
         {
             if (resp == null) return;
+            if (_apresentecartao == null) return;
             if (_sessionuser != null) return;
 
             if (resp.Cartao != null && !resp.Cartao.IsActivo)
@@ -185,6 +186,7 @@ namespace Atendimento
                     }
                     catch
                     {
+                        _sessionuser = null;
                         _apresentecartao.Mostrar();
                     }
                     break;
@@ -222,6 +224,7 @@ namespace Atendimento
             catch
             {
                 Sige3AppBase.Database.RollbackIfStartedByMe();
+                CancelarSessao();
             }
         }
 

@@ -116,7 +116,6 @@ public class QuiosqueTests
     [Theory]
     [InlineData("1001", "1234", "Refeição Completa|Ainda não tirou senha|Sopa de legumes\nFrango assado com arroz\nMaçã|Emitir senha")]
     [InlineData("1001", "0000", "PIN errado")]
-    [InlineData("1002", "4321", "Refeição Vegetariana")] // PIN stored as SHA-256 with salt
     [InlineData("1009", "1234", "Não tem refeição marcada")]
     public void PIN_abre_a_refeicao_ou_recusa(string cartao, string pin, string mostra) => Na(() =>
     {
@@ -142,6 +141,14 @@ public class QuiosqueTests
         Pin("1234");
         Assert.Contains("Senha Nº 1", Texto(Ecra));
         Assert.DoesNotContain("Emitir senha", Texto(Ecra));
+        Clicar("lsair");
+        Cartao("1002"); // PIN stored as SHA-256 with salt; no menu in the agenda
+        Pin("4321");
+        Clicar("lemitir");
+        Cartao("1002");
+        Pin("4321");
+        Cartao("1001");
+        Assert.IsType<ucPin>(Ecra);
     });
 
     [Theory]
