@@ -18,7 +18,7 @@ namespace Atendimento
             MioApplicationBase.Run(new Program());
         }
 
-        static frmMain f2;
+        static frmMain _frmMain;
 
         public Form GetFormSplash()
         {
@@ -27,7 +27,7 @@ namespace Atendimento
 
         public Form GetFormMain()
         {
-            return f2;
+            return _frmMain;
         }
 
         public void DuringSplash()
@@ -58,7 +58,7 @@ namespace Atendimento
 
         void IMioAppForms.DuringSplash()
         {
-            f2 = new frmMain();
+            _frmMain = new frmMain();
         }
 
         public bool ShowError(string Message, bool Continue)

@@ -29,9 +29,9 @@ namespace Atendimento
             _frmMain.CancelarSessao();
         }
 
-        internal void Mostrar(string p)
+        internal void Mostrar(string texto)
         {
-            lrefeicao.Text = p;
+            lrefeicao.Text = texto;
             Visible = true;
         }
     }
